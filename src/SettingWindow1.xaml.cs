@@ -765,7 +765,7 @@ namespace CyroNix
 
       if(m_cLauncherEditWindow2 == null)
       {
-        m_cLauncherEditWindow2 = new LauncherEditWindow2(rs32SelectedIndex, m_cStrNewCommand: m_cStrNewCommand, m_cStrNewFullPath: "");
+        m_cLauncherEditWindow2 = new LauncherEditWindow2(rs32SelectedIndex, cStrNewCommand: m_cStrNewCommand, cStrNewFullPath: "");
         m_cLauncherEditWindow2.Owner = Win.Window.GetWindow(this); 
         m_cStrNewCommand = "";
       }
@@ -889,8 +889,8 @@ namespace CyroNix
               rcStr_Command = clskFile.g_getOnlyFileNameWithoutExt(rcFullPath);
             }
             m_cLauncherEditWindow2 = new LauncherEditWindow2(    -1
-                                                                  , m_cStrNewCommand: rcStr_Command
-                                                                  , m_cStrNewFullPath: rcFullPath
+                                                                  , cStrNewCommand: rcStr_Command
+                                                                  , cStrNewFullPath: rcFullPath
                                                                   );
             m_cLauncherEditWindow2.Owner = Win.Window.GetWindow(this); 
             

@@ -50,7 +50,7 @@ namespace kLib
             }
             return -1;
         }
-        public static int g_indexOf(string rcSb, char c8Value, int s32StartIndex)
+        public static int g_indexOf(string rcSb, char c8Value, int s32StartIndex = 0)
         {
             while (s32StartIndex < rcSb.Length)
             {
@@ -386,7 +386,7 @@ namespace kLib
         //-------------------------------------------------------------------------------
         // s32StartIndex目から探し、見つかったら rcOut を返す
         //-------------------------------------------------------------------------------
-        public static string g_copyFindChar(string rcSb, char c8Value, int s32StartIndex)
+        public static string g_copyFindChar(string rcSb, char c8Value, int s32StartIndex = 0)
         {
             string l_rcOut = "";
             while (s32StartIndex < rcSb.Length)

@@ -17,6 +17,13 @@ namespace CyroNix {
 			eMAX,       // 最大値
 		}
 
+		/// <summary>
+		/// 言語 (switch の case 用。言語ComboBox の並び順)
+		/// </summary>
+		public const int k_Language_Ja = ((int)enmLanguage.eJapanese);
+		public const int k_Language_JaOsaka = ((int)enmLanguage.eeJapaneseOsakaDialect);
+		public const int k_Language_Eng = ((int)enmLanguage.eEnglish);
+
 		////////////////////////////////////////
 		// クラスメソッド
 

@@ -12,7 +12,7 @@ namespace CyroNix
 		private string[] m_acStr;
 
 		//初期化
-		public clsText(string[] acStr)
+		public clsText(params string[] acStr)
 		{
 			clskMs.SUPER_ASSERT(acStr.Length <= 3, 915951632, "データが言語数オーバー");
 			m_acStr = acStr;
