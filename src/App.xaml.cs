@@ -197,7 +197,7 @@ namespace CyroNix
 			// スタートアップにショートカット登録する処理
 
 			// スタートアップファイルの保存先
-			string _shortcutPath = @"C:\Users\" + g_cStrUserName + @"\AppData\Roaming\Microsoft\Windows\Start Menu\Programs\Startup\" + m_cStrCyroNixName + ".lnk";
+			string _shortcutPath = Environment.GetFolderPath(Environment.SpecialFolder.Startup) + @"\" + m_cStrCyroNixName + ".lnk";
 			// 重複登録防止処理
 			if (File.Exists(_shortcutPath))
 			{
@@ -205,7 +205,7 @@ namespace CyroNix
 			}
             
 			// スタートアップのリンク先
-			var filePath = System.IO.Path.Combine("C:\\Users\\" + g_cStrUserName + "\\AppData\\Roaming\\Microsoft\\Windows\\Start Menu\\Programs\\Startup", m_cStrCyroNixName + ".lnk");
+			var filePath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Startup), m_cStrCyroNixName + ".lnk");
 			string shortcutFilePath = g_cFileSystemInfo.FullName; // CyroNixWindows.exeの実行ファイル名を取得
 
 			Type shell32Type = Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8"));

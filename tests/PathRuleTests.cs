@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using kLib;
 using Xunit;
 
@@ -16,6 +17,11 @@ namespace CyroNix.Tests
             Assert.Equal(ocFolder, clskString.g_copyFolderName(ocPath));    // 末尾の \ は残る
             Assert.Equal(ocFile, clskFile.g_getOnlyFileName(ocPath));
             Assert.Equal(ocPath, clskString.g_copyFolderName(ocPath) + clskFile.g_getOnlyFileName(ocPath));
+
+            string ocOut;
+            Assert.Equal(ocFile, ocPath.Substring(clskString.g_copyFolderName(out ocOut, ocPath)));  // 戻り値はファイル名の開始位置
+            StringBuilder cSbOut;
+            Assert.Equal(ocFile, ocPath.Substring(clskString.g_copyFolderName(out cSbOut, new StringBuilder(ocPath))));
         }
 
         [Fact]

@@ -57,5 +57,17 @@ namespace CyroNix.Tests
                 Directory.Delete(ocDir, true);
             }
         }
+
+        [Fact]
+        public void Parse_FileWhoseLastLineIsCut_EndsSearchWithoutError()
+        {
+            int s32Index = 0;
+            var cSb = new StringBuilder("[key]\r\n119\r\n[me");
+            Assert.Equal("119", findValue(cSb, "[key]", ref s32Index));
+            Assert.Null(findValue(cSb, "[memo]", ref s32Index));
+
+            s32Index = 0;
+            Assert.Equal("", findValue(new StringBuilder("[key]\r\n119\r"), "[key]", ref s32Index));   // "\r\n" が無ければ空
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace kLib
             while (s32StartIndex < rcSb.Length)
             {
                 int l_u32Length = 0;
-                for (int i = 0; i < rcValue.Length; ++i)
+                for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[s32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
                 }
@@ -32,7 +32,7 @@ namespace kLib
             while (s32StartIndex < rcSb.Length)
             {
                 int l_u32Length = 0;
-                for (int i = 0; i < rcValue.Length; ++i)
+                for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[s32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
                 }
@@ -80,7 +80,7 @@ namespace kLib
             while (rs32StartIndex < rcSb.Length)
             {
                 int l_u32Length = 0;
-                for (int i = 0; i < rcValue.Length; ++i)
+                for (int i = 0; i < rcValue.Length && rs32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[rs32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
                 }
@@ -98,7 +98,7 @@ namespace kLib
             while (rs32StartIndex < rcSb.Length)
             {
                 int l_u32Length = 0;
-                for (int i = 0; i < rcValue.Length; ++i)
+                for (int i = 0; i < rcValue.Length && rs32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[rs32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
                 }
@@ -148,10 +148,10 @@ namespace kLib
         //-------------------------------------------------------------------------------
         public static int g_lastIndexOf(StringBuilder rcSb, string rcValue, int s32StartIndex)
         {
-            while (0 < s32StartIndex)
+            while (0 <= s32StartIndex)
             {
                 int l_u32Length = 0;
-                for (int i = 0; i < rcValue.Length; ++i)
+                for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[s32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
                 }
@@ -162,10 +162,10 @@ namespace kLib
         }
         public static int g_lastIndexOf(StringBuilder rcSb, StringBuilder rcValue, int s32StartIndex)
         {
-            while (0 < s32StartIndex)
+            while (0 <= s32StartIndex)
             {
                 int l_u32Length = 0;
-                for (int i = 0; i < rcValue.Length; ++i)
+                for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[s32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
                 }
@@ -176,7 +176,7 @@ namespace kLib
         }
         public static int g_lastIndexOf(StringBuilder rcSb, char c8Value, int s32StartIndex)
         {
-            while (0 < s32StartIndex)
+            while (0 <= s32StartIndex)
             {
                 if (rcSb[s32StartIndex] == c8Value) { return s32StartIndex; }
                 s32StartIndex--;
@@ -210,7 +210,7 @@ namespace kLib
         public static bool g_equals(StringBuilder rcL, StringBuilder rcR)
         {
             int l_s32Length = rcL.Length;
-            if (rcR.Length < l_s32Length) { l_s32Length = rcR.Length; }
+            if (rcR.Length != l_s32Length) { return false; }
             for (int i = 0; i < l_s32Length; ++i)
             {
                 if (rcL[i] != rcR[i]) { return false; }
@@ -220,7 +220,7 @@ namespace kLib
         public static bool g_equals(string rcL, string rcR)
         {
             int l_s32Length = rcL.Length;
-            if (rcR.Length < l_s32Length) { l_s32Length = rcR.Length; }
+            if (rcR.Length != l_s32Length) { return false; }
             for (int i = 0; i < l_s32Length; ++i)
             {
                 if (rcL[i] != rcR[i]) { return false; }
@@ -316,7 +316,7 @@ namespace kLib
             while (rs32StartIndex < rcSb.Length)
             {
                 int l_u32Length = 0;
-                for (int i = 0; i < rcValue.Length; ++i)
+                for (int i = 0; i < rcValue.Length && rs32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[rs32StartIndex + i] == rcValue[i])
                     {
@@ -360,7 +360,7 @@ namespace kLib
             while (rs32StartIndex < rcSb.Length)
             {
                 int l_u32Length = 0;
-                for (int i = 0; i < rcValue.Length; ++i)
+                for (int i = 0; i < rcValue.Length && rs32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[rs32StartIndex + i] == rcValue[i])
                     {
@@ -403,7 +403,7 @@ namespace kLib
             while (s32StartIndex < rcSb.Length)
             {
                 int l_u32Length = 0;
-                for (int i = 0; i < rcValue.Length; ++i)
+                for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[s32StartIndex + i] == rcValue[i])
                     {
@@ -463,7 +463,7 @@ namespace kLib
             {
                 rcOut.Append(rcSb[i]);
             }
-            return l_s32Index + 1;
+            return l_s32Index;
         }
         public static int g_copyFolderName(out string rcOut, string rcSb)
         {
@@ -478,7 +478,7 @@ namespace kLib
             {
                 rcOut += rcSb[i];
             }
-            return l_s32Index + 1;
+            return l_s32Index;
         }
         public static string g_copyFolderName(string rcSb)
         {

@@ -180,21 +180,21 @@ namespace CyroNix
             {
                 saveSaveDataUnion_TorvevoFolder();
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("[start]");
-                m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("C:\\Users\\" + App.g_cStrUserName + "\\Documents");
+                m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + "\\Documents");
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("0xffcccccc");
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine();
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine();
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine();
 
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("[start]");
-                m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("C:\\Users\\" + App.g_cStrUserName + "\\Downloads");
+                m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + "\\Downloads");
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("0xffcccccc");
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine();
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine();
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine();
 
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("[start]");
-                m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("C:\\Users\\" + App.g_cStrUserName);
+                m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile));
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("0xffcccccc");
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine();
                 m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine();
@@ -264,7 +264,7 @@ namespace CyroNix
 
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("[start]");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("startup");
-                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("C:\\Users\\" + App.g_cStrUserName + "\\AppData\\Roaming\\Microsoft\\Windows\\Start Menu\\Programs\\Startup");
+                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + "\\AppData\\Roaming\\Microsoft\\Windows\\Start Menu\\Programs\\Startup");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine();
@@ -273,7 +273,7 @@ namespace CyroNix
 
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("[start]");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("sendto");
-                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("C:\\Users\\" + App.g_cStrUserName + "\\AppData\\Roaming\\Microsoft\\Windows\\SendTo");
+                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + "\\AppData\\Roaming\\Microsoft\\Windows\\SendTo");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine();
@@ -435,7 +435,7 @@ namespace CyroNix
 
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("[start]");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("doc");
-                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("C:\\Users\\" + App.g_cStrUserName + "\\Documents");
+                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + "\\Documents");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine();
@@ -444,7 +444,7 @@ namespace CyroNix
 
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("[start]");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("dl");
-                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("C:\\Users\\" + App.g_cStrUserName + "\\Downloads");
+                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile) + "\\Downloads");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine();
@@ -453,7 +453,7 @@ namespace CyroNix
 
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("[start]");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("user");
-                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("C:\\Users\\" + App.g_cStrUserName);
+                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile));
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine();
