@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Media;
-using Microsoft.WindowsAPICodePack.Shell;
 using System.IO;
 using System.Diagnostics;
 using System.Runtime.InteropServices;

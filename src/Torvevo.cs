@@ -1,5 +1,4 @@
 using System.Windows.Media;
-using Microsoft.WindowsAPICodePack.Shell;
 using kLib;
 using System.Windows;
 

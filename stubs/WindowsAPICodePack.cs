@@ -4,11 +4,6 @@
 using System;
 using System.Windows.Forms;
 
-namespace Microsoft.WindowsAPICodePack.Shell
-{
-    // App.xaml.cs / Torvevo.cs の using のためだけの名前空間 (中身は使われていない)
-}
-
 namespace Microsoft.WindowsAPICodePack.Dialogs
 {
     public enum CommonFileDialogResult { Ok, Cancel }
