@@ -66,7 +66,7 @@ namespace CyroNix
 
 			m_cDataMgr.initSaveData();// Mainウィンドウを生成する前にデータを作っておく
 
-			creatShortCut();
+			createShortCut();
 
 			intoTaskTray();
 
@@ -191,7 +191,7 @@ namespace CyroNix
 			Shutdown();
 		}
 
-		private void creatShortCut()
+		private void createShortCut()
 		{
 			// スタートアップにショートカット登録する処理
 
@@ -204,17 +204,16 @@ namespace CyroNix
 			}
             
 			// スタートアップのリンク先
-			var filePath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Startup), m_cStrCyroNixName + ".lnk");
-			string shortcutFilePath = g_cFileSystemInfo.FullName; // CyroNixWindows.exeの実行ファイル名を取得
+			string exeFilePath = g_cFileSystemInfo.FullName; // CyroNixWindows.exeの実行ファイル名を取得
 
 			Type shell32Type = Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8"));
 
 			dynamic shell = Activator.CreateInstance(shell32Type);
-			dynamic shortcut = shell.CreateShortcut(filePath);
+			dynamic shortcut = shell.CreateShortcut(_shortcutPath);
 
-			shortcut.TargetPath = shortcutFilePath;
-			shortcut.IconLocation = shortcutFilePath + ",0"; // 任意のアイコンを指定
-			shortcut.WorkingDirectory = kLib.clskString.g_copyFolderName(shortcutFilePath); // フォルダパスだけを保存する
+			shortcut.TargetPath = exeFilePath;
+			shortcut.IconLocation = exeFilePath + ",0"; // 任意のアイコンを指定
+			shortcut.WorkingDirectory = kLib.clskString.g_copyFolderName(exeFilePath); // フォルダパスだけを保存する
 			shortcut.Save();
         
 			Marshal.FinalReleaseComObject(shortcut);
@@ -223,7 +222,7 @@ namespace CyroNix
 
 		private bool isSingleInstance()
 		{
-			int cProcessCount = 0;
+			int s32ProcessCount = 0;
 
 			string query = "Select * from Win32_Process Where Name = \"" + g_ocExeFileName + "\"";
 
@@ -232,11 +231,11 @@ namespace CyroNix
 			{
 				string[] owner = new string[]{string.Empty, string.Empty};
 				if (Convert.ToInt32(process.InvokeMethod("GetOwner", owner)) == 0 && owner[0] == g_cStrUserName){        
-					cProcessCount++;
+					s32ProcessCount++;
 				}
 			}
             
-			return (cProcessCount == 1);// このexeが1つだけ起動しているなら　この1つはこのアプリケーション自身
+			return (s32ProcessCount == 1);// このexeが1つだけ起動しているなら　この1つはこのアプリケーション自身
 		}
 
 		public bool bPlaySound
@@ -350,7 +349,7 @@ namespace CyroNix
 
 			if( rcStrPushedKey != null )
 			{
-				m_s32PushKey = KeyInterop.VirtualKeyFromKey((Key)s32SystemWindowsInputKey);
+				m_s32PushKey = KeyInterop.VirtualKeyFromKey(_key);
 				m_cKeyboardHook.s32DiscardKey = m_s32PushKey;
 				m_s32PushKey_SystemWindowsInputKey_save = s32SystemWindowsInputKey;
 				m_cString_keys = rcStrPushedKey;
@@ -362,7 +361,7 @@ namespace CyroNix
 			MainWindow0 wnd_0 = (MainWindow0)this.MainWindow;
 			if (e.m_s32KeyCode == m_s32PushKey)// ユーザが設定メニューで設定したキーが
 			{
-				if (((MainWindow0)this.MainWindow).Visibility == Visibility.Hidden)
+				if (wnd_0.Visibility == Visibility.Hidden)
 				{				
 					wnd_0.activeWindow0(false);
 				}
