@@ -38,8 +38,8 @@ namespace CyroNix
         private bool m_bOpenMemoWidthChange;
         private bool m_bOpenMemo;
 
-        private readonly string m_ocSrt_n = "📁";
-        private readonly string m_ocSrt_s = "💻";
+        private readonly string m_ocStr_folderMark = "📁";
+        private readonly string m_ocStr_driveMark = "💻";
 
         private readonly SolidColorBrush m_ocLogBrush_folder = Brushes.DarkRed;
         private readonly SolidColorBrush m_ocLogBrush_launcher = Brushes.DodgerBlue;
@@ -79,7 +79,7 @@ namespace CyroNix
             {
                 string  tStr;
                 if (tClsTorvevoFolder_OneData.m_bAutoAdded) continue;
-                tStr = m_ocSrt_n;
+                tStr = m_ocStr_folderMark;
                 TextBlock   tTextBlock = new TextBlock();
                 tTextBlock.Background = tClsTorvevoFolder_OneData.m_cSolidColorBrush_ARGB;
                 tTextBlock.Text = tStr + tClsTorvevoFolder_OneData.m_cStr_Folder;
@@ -244,18 +244,18 @@ namespace CyroNix
         private void checkAutoStrage()
         {
             bool    tbChanged = false;
-            int tLsstDataNo = m_rcDataMgr.acTorvevoFolder_OneData_List.Count - 1;
+            int tLastDataNo = m_rcDataMgr.acTorvevoFolder_OneData_List.Count - 1;
             foreach (DriveInfo tDriveInfo in DriveInfo.GetDrives().Reverse())
             {
                 if (false == tDriveInfo.IsReady) continue;
                 string  tStr_DriveName;
                 tStr_DriveName = clskString.g_copyFindChar(tDriveInfo.Name, '\\');
-                if (tLsstDataNo < 0)
+                if (tLastDataNo < 0)
                 {
                     tbChanged = true;
                     break;
                 }
-                clsTorvevoFolder_OneData    tClsTorvevoFolder_OneData = m_rcDataMgr.acTorvevoFolder_OneData_List[tLsstDataNo--];
+                clsTorvevoFolder_OneData    tClsTorvevoFolder_OneData = m_rcDataMgr.acTorvevoFolder_OneData_List[tLastDataNo--];
                 if (false == tClsTorvevoFolder_OneData.m_bAutoAdded)
                 {
                     tbChanged = true;
@@ -281,7 +281,7 @@ namespace CyroNix
             for (int s32ListBoxNo = 0; s32ListBoxNo < xaml_ListBox_Folder.Items.Count; s32ListBoxNo++)
             {
                 TextBlock   tTextBlock = (TextBlock)xaml_ListBox_Folder.Items[s32ListBoxNo];
-                if (0 == tTextBlock.Text.IndexOf(m_ocSrt_s))
+                if (0 == tTextBlock.Text.IndexOf(m_ocStr_driveMark))
                 {
                     xaml_ListBox_Folder.Items.RemoveAt(s32ListBoxNo--);
                 }
@@ -303,7 +303,7 @@ namespace CyroNix
                 TextBlock   tTextBlock = new TextBlock();
                 tTextBlock.Foreground = m_ocBrush_autoStrageName;
                 tTextBlock.Background = tClsTorvevoFolder_OneData.m_cSolidColorBrush_ARGB;
-                tTextBlock.Text = m_ocSrt_s + tClsTorvevoFolder_OneData.m_cStr_VolumeLabel;
+                tTextBlock.Text = m_ocStr_driveMark + tClsTorvevoFolder_OneData.m_cStr_VolumeLabel;
                 xaml_ListBox_Folder.Items.Add(tTextBlock);
             }
         }
@@ -568,7 +568,7 @@ namespace CyroNix
                 {
                     m_cDispatcherTimer_sub = new DispatcherTimer(
                         System.Windows.Threading.DispatcherPriority.Background);
-                    m_cDispatcherTimer_sub.Interval = new System.TimeSpan(0, 0, 0, 0, (int)135.0);
+                    m_cDispatcherTimer_sub.Interval = new System.TimeSpan(0, 0, 0, 0, 135);
                     m_cDispatcherTimer_sub.Tick += new System.EventHandler(
                         delegate (object ee, System.EventArgs ss)
                         {
@@ -803,7 +803,7 @@ namespace CyroNix
                     return;
                 }
             }
-            string tsStrLog = clskFile.g_getFullPath(m_rcDataMgr.acTorvevoFolder_OneData_List[s32SelectedNo].m_cStr_Folder); ;
+            string tsStrLog = clskFile.g_getFullPath(m_rcDataMgr.acTorvevoFolder_OneData_List[s32SelectedNo].m_cStr_Folder);
             addLog(tsStrLog);
         }
 
@@ -825,7 +825,6 @@ namespace CyroNix
             {
                 m_cStopwatch_enter.Stop();
                 long tLong_ms = m_cStopwatch_enter.ElapsedMilliseconds;
-                TimeSpan ts = m_cStopwatch_enter.Elapsed;
                 m_cStopwatch_enter = null;
                 if (tLong_ms < 1000)
                 {
@@ -936,7 +935,7 @@ namespace CyroNix
                     int s32FileCnt = tasub_FileName_List.Length;
                     if(0 < s32FileCnt)
                     {
-                        int s32OldestCnt = 0;
+                        int s32NewestNo = 0;
                         if (1 < s32FileCnt)
                         {
                             DateTime tDateTime_max = new DateTime();
@@ -945,12 +944,12 @@ namespace CyroNix
                                 DateTime tDateTime_check = System.IO.File.GetLastWriteTime(tasub_FileName_List[s32Loop]);
                                 if (tDateTime_max < tDateTime_check)
                                 {
-                                    s32OldestCnt = s32Loop;
+                                    s32NewestNo = s32Loop;
                                     tDateTime_max = tDateTime_check;
                                 }
                             }
                         }
-                        tStr_OnlyFileName = clskFile.g_getOnlyFileName(tasub_FileName_List[s32OldestCnt]);
+                        tStr_OnlyFileName = clskFile.g_getOnlyFileName(tasub_FileName_List[s32NewestNo]);
                     }
                 }
 
@@ -1102,7 +1101,7 @@ namespace CyroNix
             }
 
             set_xaml_TextBlock_Message_Text();
-            bool bNo = false;
+            bool bMatched = false;
             string tStr_OneNew = cStrSearchCommand.ToLower();
 
             for (int s32DataNo = 0; s32DataNo < m_rcDataMgr.acTorvevoLauncher_OneData_List.Count; ++s32DataNo)
@@ -1113,7 +1112,7 @@ namespace CyroNix
                 {
                     continue;
                 }
-                bNo = true;
+                bMatched = true;
 
                 if ( true == checkAutoCompleteItemsContains( tClsTorvevoLauncher_OneData.m_cStr_Command))
                 {
@@ -1133,7 +1132,7 @@ namespace CyroNix
                 {
                     continue;
                 }
-                bNo = true;
+                bMatched = true;
 
                 if( true == checkAutoCompleteItemsContains( tStr))
                 {
@@ -1154,7 +1153,7 @@ namespace CyroNix
                 {
                     continue;
                 }
-                bNo = true;
+                bMatched = true;
 
                 if (true == checkAutoCompleteItemsContains(tStr))
                 {
@@ -1236,7 +1235,7 @@ namespace CyroNix
             }
 
 
-            if (false==bNo)
+            if (false==bMatched)
             {
                 xaml_ComboBox_SearchCommand.IsDropDownOpen = false;
                 return;
