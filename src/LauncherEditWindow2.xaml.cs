@@ -68,7 +68,7 @@ namespace CyroNix
             }
 
             this.WindowStartupLocation = WindowStartupLocation.Manual;   
-            this.Top = SystemParameters.WorkArea.Height - this.Height - 0;
+            this.Top = SystemParameters.WorkArea.Height - this.Height;
 
             this.Left = m_rcMainWindow0.Left - 5;
             set_xaml_TextBlock_Message_Text();
@@ -133,7 +133,7 @@ namespace CyroNix
 
 			if (!bErrorColor)
 			{
-				rcBrush = this.Foreground = xaml_TextBlock_Launcher_Message.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (255), (255), (255)));
+				rcBrush = this.Foreground = xaml_TextBlock_Launcher_Message.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 255, 255, 255));
 
 				m_s32ErrorCnt = 1;
 			}
@@ -141,11 +141,11 @@ namespace CyroNix
 			{
 				if ((m_s32ErrorCnt++ & 1) == 0)
 				{
-					rcBrush = this.Foreground = xaml_TextBlock_Launcher_Message.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (212), (222), (21)));
+					rcBrush = this.Foreground = xaml_TextBlock_Launcher_Message.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 212, 222, 21));
 				}
 				else
 				{
-					rcBrush = this.Foreground = xaml_TextBlock_Launcher_Message.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, (255), (0), (0)));
+					rcBrush = this.Foreground = xaml_TextBlock_Launcher_Message.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 255, 0, 0));
 				}
 
 				if (!bNoSound)

@@ -38,7 +38,7 @@ namespace CyroNix
     static private System.Windows.Forms.ColorDialog t_cColorDialog = new System.Windows.Forms.ColorDialog();
     CommonOpenFileDialog m_cCOFD;
 
-    readonly SolidColorBrush m_ocSortButtonColor = new SolidColorBrush(System.Windows.Media.Color.FromArgb((byte)255, (byte)0x00, (byte)0x00, (byte)0x77));
+    readonly SolidColorBrush m_ocSortButtonColor = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 0x00, 0x00, 0x77));
     bool m_bLauncherSort;
 
     App               m_rcApp         = (App)App.Current;
@@ -82,7 +82,7 @@ namespace CyroNix
 
       this.WindowStartupLocation = Win.WindowStartupLocation.Manual;
       this.Top = Win.SystemParameters.WorkArea.Height - this.Height + 8;
-      this.Left = 550;
+      this.Left = MainWindow0.of64MainWidth_def;
 
       if (bFolder)
       {
@@ -205,8 +205,6 @@ namespace CyroNix
       m_rcApp.setShortCutKey((int)e.Key, ref cHint);
       if (cHint != null)
       {
-        var virtualKey = KeyInterop.VirtualKeyFromKey(e.Key);
-
         set_xaml_TextBlock_Message_Text(App.g_ocTitle + "：「" + cHint + clsLocalize.g_ocTexts_Setting__newKey.cStr);
         m_rcApp.playSound(m_rcApp.m_cSoundPlayer_SwitchOn);
         m_bChanged = true;
@@ -223,18 +221,18 @@ namespace CyroNix
     {
       if (false == bErrorColor)
       {
-        xaml_TextBlock_Message.Foreground = Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb((byte)255, (byte)0xff, (byte)0xff, (byte)0xff));
+        xaml_TextBlock_Message.Foreground = Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 0xff, 0xff, 0xff));
         m_s32ErrorCnt = 1;
       }
       else
       {
         if ((m_s32ErrorCnt++ & 1) == 0)
         {
-          xaml_TextBlock_Message.Foreground = Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb((byte)255, (byte)212, (byte)222, (byte)21));
+          xaml_TextBlock_Message.Foreground = Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 212, 222, 21));
         }
         else
         {
-          xaml_TextBlock_Message.Foreground = Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb((byte)255, (byte)255, (byte)0, (byte)0));
+          xaml_TextBlock_Message.Foreground = Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 255, 0, 0));
         }
 
         if (false == bNoSound)
