@@ -23,9 +23,9 @@ namespace CyroNix
             //------------------------------
             // SaveFileName作成
             string ocStr_SaveFileName_ = ("SaveFile 【" + App.g_cStrMachineName + "】 【" + App.g_cStrUserName + "】 Torvevo");
-            m_cFile_CyroNix = new("" + ocStr_SaveFileName_ + "Torvevo.txt");
-            m_cFile_TorvevoLauncher = new("" + ocStr_SaveFileName_ + "Launcher.txt");
-            m_cFile_TorvevoFolder = new("" + ocStr_SaveFileName_ + "Folder.txt");
+            m_cFile_CyroNix = new(ocStr_SaveFileName_ + "Torvevo.txt");
+            m_cFile_TorvevoLauncher = new(ocStr_SaveFileName_ + "Launcher.txt");
+            m_cFile_TorvevoFolder = new(ocStr_SaveFileName_ + "Folder.txt");
         }
 
         public static clsDataMgr RS()
@@ -118,8 +118,8 @@ namespace CyroNix
             m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine();
             m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine();
         }
-        private const int m_os32DefaultKey_jp = 15; // サンプル # Key.OemPipe 倍角修飾キーが無いUSキーボードで、起動は面倒。なので、JP配列のデフォルト日本語キーを入れておく
-        private const int m_os32DefaultKey_us = 119; // サンプル # Key.F8 FキーはUS-JPキーボードに有り
+        private const int m_os32DefaultKey_jp = (int)Key.ImeNonConvert; // 無変換 倍角修飾キーが無いUSキーボードで、起動は面倒。なので、JP配列のデフォルト日本語キーを入れておく
+        private const int m_os32DefaultKey_us = (int)Key.RightCtrl; // 右CtrlはUS-JPキーボードに有り
 
         private int getDefaultKey()
         {
@@ -166,7 +166,7 @@ namespace CyroNix
                 m_cFile_CyroNix.rcBuffer_textFile.AppendLine();
                 m_cFile_CyroNix.rcBuffer_textFile.AppendLine();
 
-                // サンプル # [memo]は値が無いので、無しにしている
+                // [memo]は値が無いので、無しにしている
 
                 m_cFile_CyroNix.write_textFile();
             }
@@ -226,7 +226,7 @@ namespace CyroNix
             if (!m_cFile_TorvevoLauncher.exist_File())
             {
                 saveSaveDataUnion_TorvevoLauncher();
-                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("[start]"); // サンプル #ここから
+                m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("[start]");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("calc");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("C:\\Windows\\System32\\calc.exe");
                 m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-");
@@ -586,16 +586,16 @@ namespace CyroNix
                     if( !var.m_bAutoAdded) // DriveInfoデータを排除
                     {
                         m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("[start]");
-                        m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine(var.m_cStr_Folder); // サンプル # フルパで開く
+                        m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine(var.m_cStr_Folder); // フルパで開く
                         if ((var.m_cSolidColorBrush_ARGB == null) || ((var.m_cSolidColorBrush_ARGB.Color.A == 0) && (var.m_cSolidColorBrush_ARGB.Color.R == 0) && (var.m_cSolidColorBrush_ARGB.Color.G == 0) && (var.m_cSolidColorBrush_ARGB.Color.B == 0)))// 色なし時
                         {
-                            m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("-"); // サンプル # ハイフンでオプションなし。メモ読みやすさ向上
+                            m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine("-"); // ハイフンでオプションなし。メモ読みやすさ向上
                         }
                         else
                         {
-                            // サンプル # 0xFFFFFFFF 全白 = 本メソッド外のような処理を実行する。かつカラーピッカーの表示フォーマットは0xARGBを使う。つまりこのメソは仕様上では0xARGBを使うと定義もできる
+                            // 0xFFFFFFFF 全白 = 本メソッド外のような処理を実行する。かつカラーピッカーの表示フォーマットは0xARGBを使う。つまりこのメソは仕様上では0xARGBを使うと定義もできる
                             m_cFile_TorvevoFolder.rcBuffer_textFile.Append("0x");
-                            m_cFile_TorvevoFolder.rcBuffer_textFile.Append(var.m_cSolidColorBrush_ARGB.Color.A.ToString("x2")); // サンプル # Byteの16進数で変換
+                            m_cFile_TorvevoFolder.rcBuffer_textFile.Append(var.m_cSolidColorBrush_ARGB.Color.A.ToString("x2")); // Byteの16進数で変換
                             m_cFile_TorvevoFolder.rcBuffer_textFile.Append(var.m_cSolidColorBrush_ARGB.Color.R.ToString("x2")); // ↑のやり方
                             m_cFile_TorvevoFolder.rcBuffer_textFile.Append(var.m_cSolidColorBrush_ARGB.Color.G.ToString("x2"));
                             m_cFile_TorvevoFolder.rcBuffer_textFile.AppendLine(var.m_cSolidColorBrush_ARGB.Color.B.ToString("x2"));
@@ -618,24 +618,24 @@ namespace CyroNix
                 foreach (var var in m_acTorvevoLauncher_OneData_List)
                 {
                     m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("[start]");
-                    m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(var.m_cStr_Command); // サンプル # フルパで開く
+                    m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(var.m_cStr_Command); // フルパで開く
                     string ocCorrectString_ = var.m_cStr_FullPath.Replace("//", "／／"); // "//"が StreamReader.ReadToEnd(); 修正のバグの原因なので別の文字になおす
                     m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(ocCorrectString_);
                     if (var.m_cStr_WorkingFolder_opt == "")
                     {
-                        m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-"); // サンプル # ハイフンでオプションなし。メモ読みやすさ向上
+                        m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-"); // ハイフンでオプションなし。メモ読みやすさ向上
                     }
                     else
                     {
-                        m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(var.m_cStr_WorkingFolder_opt); // サンプル # url時は"-"で読み込み。EX. https:／／～～～
+                        m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(var.m_cStr_WorkingFolder_opt); // url時は"-"で読み込み。EX. https:／／～～～
                     }
                     if (var.m_cStr_Arguments_opt == "")
                     {
-                        m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-"); // サンプル # ハイフンでオプションなし。メモ読みやすさ向上
+                        m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine("-"); // ハイフンでオプションなし。メモ読みやすさ向上
                     }
                     else
                     {
-                        m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(var.m_cStr_Arguments_opt);// サンプル # url時は"-"で読み込み。EX. https:／／～～～
+                        m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine(var.m_cStr_Arguments_opt);// url時は"-"で読み込み。EX. https:／／～～～
                     }
                     m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine();
                     m_cFile_TorvevoLauncher.rcBuffer_textFile.AppendLine();
@@ -650,7 +650,7 @@ namespace CyroNix
         // ----- .Torvevoの方にあるので、使い方移行
         public bool bSaveDataError
         {
-            get // サンプル # 書式を変更することも可能です
+            get // 書式を変更することも可能です
             {
                 bool bTemp_ = m_bSaveDataError;
                 m_bSaveDataError = false;
@@ -670,40 +670,40 @@ namespace CyroNix
             string ocSound_ = null;
             string ocClipboardCrLf_ = null;
             string ocLanguage_ = null;
-            while (s32Index_ < s32BufferLength_)// サンプル ##while文を使い、breakループ。if文を10個も20個も重ねると、ソース上が見にくくなるので、上記を推奨
+            while (s32Index_ < s32BufferLength_)// while文を使い、breakループ。if文を10個も20個も重ねると、ソース上が見にくくなるので、上記を推奨
             {
-                if (!kLib.clskString.g_indexOf(m_cFile_CyroNix.rcBuffer_textFile, "[key]", ref s32Index_) || !kLib.clskString.g_indexOf_Valid(m_cFile_CyroNix.rcBuffer_textFile, ref s32Index_))   // サンプル # 項目文字列 (角括弧書き) を探して、次の文字に移動
+                if (!kLib.clskString.g_indexOf(m_cFile_CyroNix.rcBuffer_textFile, "[key]", ref s32Index_) || !kLib.clskString.g_indexOf_Valid(m_cFile_CyroNix.rcBuffer_textFile, ref s32Index_))   // 項目文字列 (角括弧書き) を探して、次の文字に移動
                 {
                     break;
                 }
-                ocKey_ = kLib.clskString.g_copyFindChar(m_cFile_CyroNix.rcBuffer_textFile, m_cSb_rn, ref s32Index_).ToString(); // サンプル #  ⅰ)ループ終端で位置は最終文字位置. ...  可変変数切り出し
+                ocKey_ = kLib.clskString.g_copyFindChar(m_cFile_CyroNix.rcBuffer_textFile, m_cSb_rn, ref s32Index_).ToString(); // ⅰ)ループ終端で位置は最終文字位置. ...  可変変数切り出し
                 if (ocKey_ == null)
                 {
                     break;
                 }
-                if (!kLib.clskString.g_indexOf(m_cFile_CyroNix.rcBuffer_textFile, "[sound]", ref s32Index_) || !kLib.clskString.g_indexOf_Valid(m_cFile_CyroNix.rcBuffer_textFile, ref s32Index_))   // サンプル # 項目文字列 (角括弧書き) を探して、次の文字に移動
+                if (!kLib.clskString.g_indexOf(m_cFile_CyroNix.rcBuffer_textFile, "[sound]", ref s32Index_) || !kLib.clskString.g_indexOf_Valid(m_cFile_CyroNix.rcBuffer_textFile, ref s32Index_))   // 項目文字列 (角括弧書き) を探して、次の文字に移動
                 {
                     break;
                 }
-                ocSound_ = kLib.clskString.g_copyFindChar(m_cFile_CyroNix.rcBuffer_textFile, m_cSb_rn, ref s32Index_).ToString(); // サンプル #  ⅰ)ループ終端で位置は最終文字位置. ...  可変変数切り出し
+                ocSound_ = kLib.clskString.g_copyFindChar(m_cFile_CyroNix.rcBuffer_textFile, m_cSb_rn, ref s32Index_).ToString(); // ⅰ)ループ終端で位置は最終文字位置. ...  可変変数切り出し
                 if (ocSound_ == null)
                 {
                     break;
                 }
-                if (!kLib.clskString.g_indexOf(m_cFile_CyroNix.rcBuffer_textFile, "[clipboardCrLf]", ref s32Index_) || !kLib.clskString.g_indexOf_Valid(m_cFile_CyroNix.rcBuffer_textFile, ref s32Index_))   // サンプル # 項目文字列 (角括弧書き) を探して、次の文字に移動
+                if (!kLib.clskString.g_indexOf(m_cFile_CyroNix.rcBuffer_textFile, "[clipboardCrLf]", ref s32Index_) || !kLib.clskString.g_indexOf_Valid(m_cFile_CyroNix.rcBuffer_textFile, ref s32Index_))   // 項目文字列 (角括弧書き) を探して、次の文字に移動
                 {
                     break;
                 }
-                ocClipboardCrLf_ = kLib.clskString.g_copyFindChar(m_cFile_CyroNix.rcBuffer_textFile, m_cSb_rn, ref s32Index_).ToString(); // サンプル #  ⅰ)ループ終端で位置は最終文字位置. ...  可変変数切り出し
+                ocClipboardCrLf_ = kLib.clskString.g_copyFindChar(m_cFile_CyroNix.rcBuffer_textFile, m_cSb_rn, ref s32Index_).ToString(); // ⅰ)ループ終端で位置は最終文字位置. ...  可変変数切り出し
                 if (ocClipboardCrLf_ == null)
                 {
                     break;
                 }
-                if (!kLib.clskString.g_indexOf(m_cFile_CyroNix.rcBuffer_textFile, "[language]", ref s32Index_) || !kLib.clskString.g_indexOf_Valid(m_cFile_CyroNix.rcBuffer_textFile, ref s32Index_))   // サンプル # 項目文字列 (角括弧書き) を探して、次の文字に移動
+                if (!kLib.clskString.g_indexOf(m_cFile_CyroNix.rcBuffer_textFile, "[language]", ref s32Index_) || !kLib.clskString.g_indexOf_Valid(m_cFile_CyroNix.rcBuffer_textFile, ref s32Index_))   // 項目文字列 (角括弧書き) を探して、次の文字に移動
                 {
                     break;
                 }
-                ocLanguage_ = kLib.clskString.g_copyFindChar(m_cFile_CyroNix.rcBuffer_textFile, m_cSb_rn, ref s32Index_).ToString(); // サンプル #  ⅰ)ループ終端で位置は最終文字位置. ...  可変変数切り出し
+                ocLanguage_ = kLib.clskString.g_copyFindChar(m_cFile_CyroNix.rcBuffer_textFile, m_cSb_rn, ref s32Index_).ToString(); // ⅰ)ループ終端で位置は最終文字位置. ...  可変変数切り出し
                 if (ocKey_ == null)
                 {
                     break;
@@ -729,14 +729,14 @@ namespace CyroNix
             m_rcApp.setShortCutKey(s32PushKey_, ref ocStr_ShortCut_); // shortcut取り扱いの為に、Appに保存したい
 
             //--------------- 
-            if (ocSound_ == null) // サンプル # ここはopn_minus内なので。。。 m_rcApp != null && を前提にしている
+            if (ocSound_ == null) // ここはopn_minus内なので。。。 m_rcApp != null && を前提にしている
             {
                 m_rcApp.bPlaySound = true;
                 m_bSaveDataError = true; // データ異常。torvevoメイン機能の動作したいのにできないので、ユーザーに解りうる状態を作る
             }
             else
             {
-                if (ocSound_.ToLower() == "on") // サンプル # on or off で設定が可能です
+                if (ocSound_.ToLower() == "on") // on or off で設定が可能です
                 {
                     m_rcApp.bPlaySound = true;
                 }
@@ -755,7 +755,7 @@ namespace CyroNix
             }
             else
             {
-                if (ocClipboardCrLf_.ToLower() == "on") // サンプル # on or off で設定が可能です
+                if (ocClipboardCrLf_.ToLower() == "on") // on or off で設定が可能です
                 {
                     MainWindow0.bClipboardCrLf = true;
                 }
@@ -884,7 +884,7 @@ namespace CyroNix
                         string ocStr_TempR = "0x" + ocStr_FilterARGB_[4] + ocStr_FilterARGB_[5];
                         string ocStr_TempG = "0x" + ocStr_FilterARGB_[6] + ocStr_FilterARGB_[7];
                         string ocStr_TempB = "0x" + ocStr_FilterARGB_[8] + ocStr_FilterARGB_[9];
-                        byte bTempA_ = System.Convert.ToByte(ocStr_TempA, 16); // サンプル # byteの16進数に変換
+                        byte bTempA_ = System.Convert.ToByte(ocStr_TempA, 16); // byteの16進数に変換
                         byte bTempR_ = System.Convert.ToByte(ocStr_TempR, 16); // ↑のやり方
                         byte bTempG_ = System.Convert.ToByte(ocStr_TempG, 16);
                         byte bTempB_ = System.Convert.ToByte(ocStr_TempB, 16);
@@ -893,12 +893,12 @@ namespace CyroNix
                 }
                 else
                 {
-                    s32Index_ = s32Index_Back_; // サンプル # s32Indexを上記で使っているので、異常に計算が進んでいたら異常になるので、精査しておく。は経験則なので、サンプルでコメントここまで
+                    s32Index_ = s32Index_Back_; // s32Indexを上記で使っているので、異常に計算が進んでいたら異常になるので、精査しておく。は経験則
                 }
 
                 //--------------- 
                 // 抽出したデータをメンバ変数に保存
-                m_acTorvevoFolder_OneData_List.Add(new(ocStr_Folder_, null,rcSolidColorBrush_Filter)); // サンプル # 上記で抽出した可変文字列をメンバ変数へ格納
+                m_acTorvevoFolder_OneData_List.Add(new(ocStr_Folder_, null,rcSolidColorBrush_Filter)); // 上記で抽出した可変文字列をメンバ変数へ格納
             }
         }
         private void analyzeData_TorvevoLauncher()
@@ -945,7 +945,7 @@ namespace CyroNix
                 }
                 if (ocStr_WorkingFolder_opt_ == "-")
                 {
-                    ocStr_WorkingFolder_opt_ = ""; // サンプル # option:　空文字を利用した方が、プログラム上見やすい。なお、"-"と "" は"に機能差はなく見た目だけの影響。
+                    ocStr_WorkingFolder_opt_ = ""; // option:　空文字を利用した方が、プログラム上見やすい。なお、"-"と "" は"に機能差はなく見た目だけの影響。
                 }
 
                 //--------------- 
@@ -960,24 +960,24 @@ namespace CyroNix
                 }
                 if (ocStr_Arguments_opt_ == "-")
                 {
-                    ocStr_Arguments_opt_ = ""; // サンプル # option:　空文字を利用した方が、プログラム上見やすい。なお、"-"と "" は"に機能差はなく見た目だけの影響。
+                    ocStr_Arguments_opt_ = ""; // option:　空文字を利用した方が、プログラム上見やすい。なお、"-"と "" は"に機能差はなく見た目だけの影響。
                 }
 
                 //--------------- 
                 // 抽出したデータをメンバ変数に保存
-                m_acTorvevoLauncher_OneData_List.Add(new(ocStr_Command_, ocStr_FullPath_, ocStr_WorkingFolder_opt_, ocStr_Arguments_opt_)); // サンプル # 上記で抽出した可変文字列をメンバ変数へ格納
+                m_acTorvevoLauncher_OneData_List.Add(new(ocStr_Command_, ocStr_FullPath_, ocStr_WorkingFolder_opt_, ocStr_Arguments_opt_)); // 上記で抽出した可変文字列をメンバ変数へ格納
             }
         }
-        public List<clsTorvevoLauncher_OneData> acTorvevoLauncher_OneData_List // サンプル #　get のみのプロパティ
+        public List<clsTorvevoLauncher_OneData> acTorvevoLauncher_OneData_List // get のみのプロパティ
         {
-            get // サンプル # 書式を変更することも可能です
+            get // 書式を変更することも可能です
             {
                 return m_acTorvevoLauncher_OneData_List;
             }
         }
         public List<clsTorvevoFolder_OneData> acTorvevoFolder_OneData_List
         {
-            get // サンプル # 書式を変更することも可能です
+            get // 書式を変更することも可能です
             {
                 return m_acTorvevoFolder_OneData_List;
             }
@@ -986,7 +986,7 @@ namespace CyroNix
         //===================================================
         // 変数
         private static clsDataMgr t_cSingletonInstance;
-        private const string m_ocStr_CoderName = "-"; // サンプル # Impressコードの受け渡し(こちらは)なので
+        private const string m_ocStr_CoderName = "-"; // Impressコードの受け渡し(こちらは)なので
         private bool m_bSaveDataError;
         private App m_rcApp;
         kLib.clskFile m_cFile_CyroNix;
