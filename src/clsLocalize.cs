@@ -12,7 +12,7 @@ namespace CyroNix {
 		/// </summary>
 		public enum enmLanguage {
 			eJapanese = 0,  // 日本
-			eeJapaneseOsakaDialect, // 日本 (大阪弁)
+			eJapaneseOsakaDialect, // 日本 (大阪弁)
 			eEnglish,   // 英語
 			eMAX,       // 最大値
 		}
@@ -21,7 +21,7 @@ namespace CyroNix {
 		/// 言語 (switch の case 用。言語ComboBox の並び順)
 		/// </summary>
 		public const int k_Language_Ja = ((int)enmLanguage.eJapanese);
-		public const int k_Language_JaOsaka = ((int)enmLanguage.eeJapaneseOsakaDialect);
+		public const int k_Language_JaOsaka = ((int)enmLanguage.eJapaneseOsakaDialect);
 		public const int k_Language_Eng = ((int)enmLanguage.eEnglish);
 
 		////////////////////////////////////////

@@ -10,11 +10,11 @@ namespace CyroNix.Tests
         {
             clsLocalize.g_s32Language = (int)clsLocalize.enmLanguage.eEnglish;
             Assert.Equal(" exit", clsLocalize.g_ocTexts_TaskTray__exit.cStr);
-            clsLocalize.g_s32Language = (int)clsLocalize.enmLanguage.eeJapaneseOsakaDialect;
+            clsLocalize.g_s32Language = (int)clsLocalize.enmLanguage.eJapaneseOsakaDialect;
             Assert.Equal(" を終了するやで", clsLocalize.g_ocTexts_TaskTray__exit.cStr);
 
             clsLocalize.g_s32Language = (int)clsLocalize.enmLanguage.eMAX;  // 無視される
-            Assert.Equal((int)clsLocalize.enmLanguage.eeJapaneseOsakaDialect, clsLocalize.g_s32Language);
+            Assert.Equal((int)clsLocalize.enmLanguage.eJapaneseOsakaDialect, clsLocalize.g_s32Language);
 
             clsLocalize.g_s32Language = clsLocalize.k_Language_Ja;
             Assert.Equal(" を終了する", clsLocalize.g_ocTexts_TaskTray__exit.cStr);

@@ -17,12 +17,12 @@ namespace kLib
         {
             while (s32StartIndex < rcSb.Length)
             {
-                int l_u32Length = 0;
+                int l_s32Length = 0;
                 for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
-                    if (rcSb[s32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
+                    if (rcSb[s32StartIndex + i] == rcValue[i]) { l_s32Length++; } else { break; }
                 }
-                if (l_u32Length == rcValue.Length) { return s32StartIndex; }
+                if (l_s32Length == rcValue.Length) { return s32StartIndex; }
                 s32StartIndex++;
             }
             return -1;
@@ -31,12 +31,12 @@ namespace kLib
         {
             while (s32StartIndex < rcSb.Length)
             {
-                int l_u32Length = 0;
+                int l_s32Length = 0;
                 for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
-                    if (rcSb[s32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
+                    if (rcSb[s32StartIndex + i] == rcValue[i]) { l_s32Length++; } else { break; }
                 }
-                if (l_u32Length == rcValue.Length) { return s32StartIndex; }
+                if (l_s32Length == rcValue.Length) { return s32StartIndex; }
                 s32StartIndex++;
             }
             return -1;
@@ -79,14 +79,14 @@ namespace kLib
         {
             while (rs32StartIndex < rcSb.Length)
             {
-                int l_u32Length = 0;
+                int l_s32Length = 0;
                 for (int i = 0; i < rcValue.Length && rs32StartIndex + i < rcSb.Length; ++i)
                 {
-                    if (rcSb[rs32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
+                    if (rcSb[rs32StartIndex + i] == rcValue[i]) { l_s32Length++; } else { break; }
                 }
-                if (l_u32Length == rcValue.Length)
+                if (l_s32Length == rcValue.Length)
                 {
-                    rs32StartIndex += l_u32Length;
+                    rs32StartIndex += l_s32Length;
                     return true;
                 }
                 rs32StartIndex++;
@@ -97,14 +97,14 @@ namespace kLib
         {
             while (rs32StartIndex < rcSb.Length)
             {
-                int l_u32Length = 0;
+                int l_s32Length = 0;
                 for (int i = 0; i < rcValue.Length && rs32StartIndex + i < rcSb.Length; ++i)
                 {
-                    if (rcSb[rs32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
+                    if (rcSb[rs32StartIndex + i] == rcValue[i]) { l_s32Length++; } else { break; }
                 }
-                if (l_u32Length == rcValue.Length)
+                if (l_s32Length == rcValue.Length)
                 {
-                    rs32StartIndex += l_u32Length;
+                    rs32StartIndex += l_s32Length;
                     return true;
                 }
                 rs32StartIndex++;
@@ -150,12 +150,12 @@ namespace kLib
         {
             while (0 <= s32StartIndex)
             {
-                int l_u32Length = 0;
+                int l_s32Length = 0;
                 for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
-                    if (rcSb[s32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
+                    if (rcSb[s32StartIndex + i] == rcValue[i]) { l_s32Length++; } else { break; }
                 }
-                if (l_u32Length == rcValue.Length) { return s32StartIndex; }
+                if (l_s32Length == rcValue.Length) { return s32StartIndex; }
                 s32StartIndex--;
             }
             return -1;
@@ -164,12 +164,12 @@ namespace kLib
         {
             while (0 <= s32StartIndex)
             {
-                int l_u32Length = 0;
+                int l_s32Length = 0;
                 for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
-                    if (rcSb[s32StartIndex + i] == rcValue[i]) { l_u32Length++; } else { break; }
+                    if (rcSb[s32StartIndex + i] == rcValue[i]) { l_s32Length++; } else { break; }
                 }
-                if (l_u32Length == rcValue.Length) { return s32StartIndex; }
+                if (l_s32Length == rcValue.Length) { return s32StartIndex; }
                 s32StartIndex--;
             }
             return -1;
@@ -315,12 +315,12 @@ namespace kLib
             StringBuilder l_rcOut = new StringBuilder(rcSb.Length);
             while (rs32StartIndex < rcSb.Length)
             {
-                int l_u32Length = 0;
+                int l_s32Length = 0;
                 for (int i = 0; i < rcValue.Length && rs32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[rs32StartIndex + i] == rcValue[i])
                     {
-                        l_u32Length++;
+                        l_s32Length++;
                     }
                     else
                     {
@@ -328,9 +328,9 @@ namespace kLib
                         break;
                     }
                 }
-                if (l_u32Length == rcValue.Length)
+                if (l_s32Length == rcValue.Length)
                 {
-                    rs32StartIndex += l_u32Length;
+                    rs32StartIndex += l_s32Length;
                     return l_rcOut;
                 }
                 rs32StartIndex++;
@@ -359,12 +359,12 @@ namespace kLib
             string l_rcOut = "";
             while (rs32StartIndex < rcSb.Length)
             {
-                int l_u32Length = 0;
+                int l_s32Length = 0;
                 for (int i = 0; i < rcValue.Length && rs32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[rs32StartIndex + i] == rcValue[i])
                     {
-                        l_u32Length++;
+                        l_s32Length++;
                     }
                     else
                     {
@@ -372,9 +372,9 @@ namespace kLib
                         break;
                     }
                 }
-                if (l_u32Length == rcValue.Length)
+                if (l_s32Length == rcValue.Length)
                 {
-                    rs32StartIndex += l_u32Length;
+                    rs32StartIndex += l_s32Length;
                     return l_rcOut;
                 }
                 rs32StartIndex++;
@@ -402,12 +402,12 @@ namespace kLib
             string l_rcOut = "";
             while (s32StartIndex < rcSb.Length)
             {
-                int l_u32Length = 0;
+                int l_s32Length = 0;
                 for (int i = 0; i < rcValue.Length && s32StartIndex + i < rcSb.Length; ++i)
                 {
                     if (rcSb[s32StartIndex + i] == rcValue[i])
                     {
-                        l_u32Length++;
+                        l_s32Length++;
                     }
                     else
                     {
@@ -415,9 +415,9 @@ namespace kLib
                         break;
                     }
                 }
-                if (l_u32Length == rcValue.Length)
+                if (l_s32Length == rcValue.Length)
                 {
-                    s32StartIndex += l_u32Length;
+                    s32StartIndex += l_s32Length;
                     return l_rcOut;
                 }
                 s32StartIndex++;
@@ -499,7 +499,7 @@ namespace kLib
         // フォルダン名の -1個
         public static string g_copyFolderName_m1(string rcSb)
         {
-            if (rcSb[rcSb.Length - 1] != '\\' && rcSb[rcSb.Length - 1] != '/') { return string.Copy(rcSb); }
+            if (rcSb[rcSb.Length - 1] != '\\' && rcSb[rcSb.Length - 1] != '/') { return rcSb; }
             return rcSb.Substring(0, rcSb.Length - 1);
         }
         // 最後の右のフォルダ名
