@@ -10,7 +10,6 @@ using System.Windows.Controls.Primitives;
 using System.Runtime.CompilerServices;
 using kLib;
 using Win = System.Windows;
-using App  = CyroNix.App;
 using Microsoft.WindowsAPICodePack.Dialogs;
 
 
