@@ -35,6 +35,7 @@ namespace CyroNix.Tests
         {
             Assert.Equal("Documents", clskString.g_copyLastRightFolderName(@"C:\Users\me\Documents\"));
             Assert.Equal("Documents", clskString.g_copyLastRightFolderName(@"C:\Users\me\Documents"));
+            Assert.Equal("Documents", clskString.g_copyLastRightFolderName("C:/Users/me/Documents/"));
             Assert.Equal(@"C:\Users\me", clskString.g_cutLastFolderSlash(@"C:\Users\me\"));
             Assert.Equal(@"C:\Users\me", clskString.g_cutLastFolderSlash(@"C:\Users\me"));
         }

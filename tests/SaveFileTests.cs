@@ -69,5 +69,15 @@ namespace CyroNix.Tests
             s32Index = 0;
             Assert.Equal("", findValue(new StringBuilder("[key]\r\n119\r"), "[key]", ref s32Index));   // "\r\n" が無ければ空
         }
+
+        [Fact]
+        public void Memo_ReadToTextEnd_IndexStopsAtTextEnd()
+        {
+            int s32Index = 0;
+            var cSb = new StringBuilder("[key]\r\n119\r\n[memo]\r\nab\r\ncd");
+            Assert.True(clskString.g_indexOf(cSb, "[memo]", ref s32Index) && clskString.g_indexOf_Valid(cSb, ref s32Index));
+            Assert.Equal("ab\r\ncd", clskString.g_copyFindEnd(cSb, ref s32Index).ToString());
+            Assert.Equal(cSb.Length, s32Index);
+        }
     }
 }

@@ -430,7 +430,7 @@ namespace kLib
         {
             StringBuilder l_rcOut = new StringBuilder(rcSb.Length);
             l_rcOut.Append(rcSb.ToString(), rs32StartIndex, rcSb.Length - rs32StartIndex);
-            rs32StartIndex += rcSb.Length;
+            rs32StartIndex = rcSb.Length;
             return l_rcOut;
         }
 
@@ -506,7 +506,7 @@ namespace kLib
         public static string g_copyLastRightFolderName(string rcSb)
         {
             string l_rcSb = g_copyFolderName_m1(rcSb);
-            return l_rcSb.Substring(l_rcSb.LastIndexOf("\\") + 1);
+            return l_rcSb.Substring(l_rcSb.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
         }
 
         //-------------------------------------------------------------------------------
