@@ -53,7 +53,7 @@ namespace CyroNix
 			g_orcAssembly       = Assembly.GetExecutingAssembly();// ✅️プロジェクトのプロパティで【アセンブリ名】を変更するとこの値を書き換え
 			m_cStrCyroNixName = g_orcAssembly.GetName().Name;// ✅️プロジェクトのプロパティで【アセンブリ名】を変更するとこの値は未テスト
 			g_ocExeFileName     = m_cStrCyroNixName + ".exe";
-			g_cFileSystemInfo   = new FileInfo(g_ocExeFileName);
+			g_cFileSystemInfo   = new FileInfo(g_orcAssembly.Location);
 			g_ocStrApli_Version = g_orcAssembly.GetName().Version.ToString();
 			g_ocStrApli_VerVersion = "Ver" + g_ocStrApli_Version;
 
@@ -112,7 +112,7 @@ namespace CyroNix
 		private void TaskTrayMenuClick_Manual(object sender, EventArgs e)
 		{
 			Process           p = new Process();
-			p.StartInfo.FileName = g_ocManFileName;// ✅️デフォルト設定で起ち上がるアプリケーションでは起ち上げられない
+			p.StartInfo.FileName = kLib.clskString.g_copyFolderName(g_cFileSystemInfo.FullName) + g_ocManFileName;// ✅️デフォルト設定で起ち上がるアプリケーションでは起ち上げられない
 			try
 			{
 				playSound(m_cSoundPlayer_SwitchOn);
@@ -135,7 +135,7 @@ namespace CyroNix
 		{
 			Process p = new Process();
 			p.StartInfo.FileName  = "c:\\Windows\\explorer.exe";
-			p.StartInfo.Arguments = ".\\";
+			p.StartInfo.Arguments = kLib.clskString.g_copyFolderName(g_cFileSystemInfo.FullName);
 			if( ((MainWindow0)this.MainWindow).activeExplorer(p.StartInfo.Arguments) ) return;
 
 			try

@@ -267,6 +267,10 @@ namespace CyroNix
                     break;
                 }
             }
+            if (0 <= tLastDataNo && true == m_rcDataMgr.acTorvevoFolder_OneData_List[tLastDataNo].m_bAutoAdded)
+            {
+                tbChanged = true;   // 外されたドライブの項目が残っている
+            }
             if (false == tbChanged)
             {
                 return;
@@ -807,7 +811,7 @@ namespace CyroNix
             addLog(tsStrLog);
         }
 
-        private void openUrl(string cStrUrl)
+        private bool openUrl(string cStrUrl)
         {
             m_rcApp.playSound(m_rcApp.m_cSoundPlayer_SwitchOn);
             set_xaml_TextBlock_Message_Text(App.g_ocTitle_Folder + clsLocalize.g_ocTexts_Main__runBrowser.cStr);
@@ -817,7 +821,17 @@ namespace CyroNix
             m_cStopwatch_enter = new Stopwatch();
             m_cStopwatch_enter.Start();
             clear_xaml_ComboBox_SearchCommand_Text();
-            Process.Start(startInfo);
+            try
+            {
+                Process.Start(startInfo);
+            }
+            catch (Exception e)
+            {
+                set_xaml_TextBlock_Message_Text(App.g_ocTitle_Folder + clsLocalize.g_ocTexts_Main__someError.cStr, true);
+                clskMs.SUPER_WARNING(false, 340826373, e.Message + "\n" + cStrUrl);
+                return false;
+            }
+            return true;
         }
         private void xaml_TextBox_SearchCommand__UnionEnter()
         {
@@ -893,7 +907,7 @@ namespace CyroNix
             }
             else if (true == clskFile.g_isURL(rcStrSearchCommand))
             {
-                openUrl(rcStrSearchCommand);
+                if (false == openUrl(rcStrSearchCommand)) return;
                 addLog(rcStrSearchCommand);
                 return;
             }
@@ -902,9 +916,9 @@ namespace CyroNix
             string tsStrSearchCommand = rcStrSearchCommand;
 
             bool    bLastYenRemove = false;
-            if('\\' == xaml_ComboBox_SearchCommand.Text[xaml_ComboBox_SearchCommand.Text.Length-1])
+            if(rcStrSearchCommand.EndsWith("\\"))
             {
-                tsStrSearchCommand = xaml_ComboBox_SearchCommand.Text.Substring(0, xaml_ComboBox_SearchCommand.Text.Length - 1);
+                tsStrSearchCommand = rcStrSearchCommand.Substring(0, rcStrSearchCommand.Length - 1);
                 bLastYenRemove = true;
             }
 
@@ -924,7 +938,7 @@ namespace CyroNix
 
             if (true == clskFile.g_isURL(tStr_FullPath))
             {
-                openUrl( tStr_FullPath );
+                if (false == openUrl( tStr_FullPath )) return;
             }
             else
             {

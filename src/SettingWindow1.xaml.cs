@@ -944,7 +944,7 @@ namespace CyroNix
     {
       if(m_bChanged == false)
       {
-        set_xaml_TextBlock_Message_Text(App.g_ocTitle_Folder + clsLocalize.g_ocTexts_Union__closed.cStr);
+        set_xaml_TextBlock_Message_Text(App.g_ocTitle_Launcher + clsLocalize.g_ocTexts_Union__closed.cStr);
       }
       m_cLauncherEditWindow2 = null;
       m_rcMainWindow0.activeWindow0(false);
